@@ -1,0 +1,31 @@
+using UnityEngine;
+
+public class AiCharacterMovement : MonoBehaviour
+{
+	public int AiCarRotationSpeed;
+
+	public int speedAiCar;
+
+	public int turnRight;
+
+	private static AiCharacterMovement aiInstance;
+
+	public static AiCharacterMovement AiInstance => aiInstance;
+
+	private void Awake()
+	{
+		// With several characters, the last one to wake becomes AiInstance.
+		aiInstance = this;
+	}
+
+	private void Start()
+	{
+	}
+
+	private void Update()
+	{
+		base.transform.Translate(Vector3.forward * speedAiCar * Time.deltaTime);
+		// Degrees per second equal turnRight × rotation speed × speed, e.g. 1 × 2 × 10 = 20.
+		base.transform.localEulerAngles += new Vector3((float)(turnRight * AiCarRotationSpeed * speedAiCar) * Time.deltaTime, 0f, 0f);
+	}
+}
