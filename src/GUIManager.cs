@@ -260,6 +260,7 @@ public class GUIManager : MonoBehaviour
 		Goatselection[3].SetActive(false);
 		Goatselection[4].SetActive(false);
 		GoatPanel.SetActive(false);
+		goatstate = mainstat.goat1;
 		OnPlay ();
 	}
 	public void Goat2()
@@ -271,6 +272,7 @@ public class GUIManager : MonoBehaviour
 		Goatselection[3].SetActive(false);
 		Goatselection[4].SetActive(false);
 		GoatPanel.SetActive(false);
+		goatstate = mainstat.goat2;
 		OnPlay ();
 		GameObject.FindGameObjectWithTag ("player").GetComponent<Player>().enabled = true;
 	}
@@ -282,6 +284,8 @@ public class GUIManager : MonoBehaviour
 		Goatselection[2].SetActive(true);
 		Goatselection[3].SetActive(false);
 		Goatselection[4].SetActive(false);
+		GoatPanel.SetActive(false);
+		goatstate = mainstat.goat3;
 		OnPlay ();
 		GameObject.FindGameObjectWithTag ("player").GetComponent<Player>().enabled = true;
 		
@@ -294,6 +298,7 @@ public class GUIManager : MonoBehaviour
 		Goatselection[3].SetActive(true);
 		Goatselection[4].SetActive(false);
 		GoatPanel.SetActive(false);
+		goatstate = mainstat.goat4;
 		OnPlay ();
 		GameObject.FindGameObjectWithTag ("player").GetComponent<Player>().enabled = true;
 	}
@@ -305,6 +310,7 @@ public class GUIManager : MonoBehaviour
 		Goatselection[3].SetActive(false);
 		Goatselection[4].SetActive(true);
 		GoatPanel.SetActive(false);
+		goatstate = mainstat.goat5;
 		OnPlay ();
 		GameObject.FindGameObjectWithTag ("player").GetComponent<Player> ().enabled = true;
 	}
