@@ -46,8 +46,9 @@ public static class Host
 		}
 		try
 		{
-			GameObject a = w[0] == "wait" || w[0] == "key" || w[0] == "click" ? null : Find(w[0] == "touch" || w[0] == "stay" || w[0] == "leave" || w[0] == "show" ? w[1] : w[0]);
-			GameObject b = w[0] == "touch" || w[0] == "stay" || w[0] == "leave" ? Find(w[2]) : null;
+			bool contact = w[0] == "touch" || w[0] == "stay" || w[0] == "leave";
+			GameObject a = w[0] == "wait" || w[0] == "key" || w[0] == "click" ? null : Find(contact || w[0] == "show" ? w[1] : w[0]);
+			GameObject b = contact ? Find(w[2]) : null;
 			switch (w[0])
 			{
 				case "wait":
