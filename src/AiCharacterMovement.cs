@@ -26,6 +26,6 @@ public class AiCharacterMovement : MonoBehaviour
 	{
 		base.transform.Translate(Vector3.forward * speedAiCar * Time.deltaTime);
 		// Degrees per second equal turnRight × rotation speed × speed, e.g. 1 × 2 × 10 = 20.
-		base.transform.localEulerAngles += new Vector3((float)(turnRight * AiCarRotationSpeed * speedAiCar) * Time.deltaTime, 0f, 0f);
+		base.transform.localEulerAngles += new Vector3(0f, (float)(turnRight * AiCarRotationSpeed * speedAiCar) * Time.deltaTime, 0f);
 	}
 }

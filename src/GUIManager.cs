@@ -174,6 +174,7 @@ public class GUIManager : MonoBehaviour
 			// No best is stored yet, so this run's score becomes the best as is, even when it is
 			// 0.
 			PlayerPrefs.SetInt ("scorepref", StaticClass.score);
+			ScoreManager.Instance.totalscore += StaticClass.score;
 			ScoreManager.Instance.Bestscore.text = StaticClass.score.ToString();
 		}
 		PlayerPrefs.SetInt("totalscore", ScoreManager.Instance.totalscore);
@@ -656,7 +657,6 @@ public class GUIManager : MonoBehaviour
 			if(ScoreManager.Instance.totalscore>4000)
 			{
 				play3u.SetActive (false);
-				ScoreManager.Instance.totalscore -=4000;
 			}
 			else
 				play3u.SetActive (true);

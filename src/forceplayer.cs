@@ -16,7 +16,7 @@ public class Forceplayer : MonoBehaviour {
 	/// </summary>
 	void OnTriggerStay(Collider other)
 	{
-		if (other.gameObject.tag == "f1") {
+		if (other.gameObject.tag == "f1" && GetComponent<Rigidbody>() == null) {
 			gameObject.AddComponent<Rigidbody>();
 			Debug.Log("jhjk");
 		}

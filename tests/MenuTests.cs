@@ -55,12 +55,12 @@ public class MenuTests
 	public void SelectionShowsPanelsTotalAndInterstitialThenStepsThroughTheGoats()
 	{
 		Open(1);
-		Scores.totalscore = 123;
+		Scores.totalscore = 4123;
 		Printed();
 		Do("GUIManager Onselectpannel");
 		Assert.Equal(GameManager.MainStates.LEVELS, State);
 		Assert.All(new[] { "levelsObj", "SelectionPannel", "bounaspopup" }, name => Assert.True(Active(name)));
-		Assert.Equal("123", Scores.Bestscore1.text);
+		Assert.Equal("4123", Scores.Bestscore1.text);
 		Assert.True(Get<SmoothFollow1>("camera").enabled);
 		Frames(9);
 		Assert.DoesNotContain("interstitial", Printed());
@@ -76,6 +76,7 @@ public class MenuTests
 		Assert.Equal(GUIManager.mainstat.goat5, Gui.goatstate);
 		Assert.True(Active("goat5") && Active("Play5") && Active("play5u") && !Active("right") && !Active("Play4"));
 		Assert.True(Get<SmoothFollowd1>("camera").enabled);
+		Assert.Equal(4123, Scores.totalscore);
 		Do("GUIManager Onleft", "GUIManager Onleft");
 		Assert.True(Active("goat3") && Active("Play3") && !Active("goat5") && Active("right") && Active("left"));
 		Assert.True(Get<SmoothFollowb1>("camera").enabled && !Get<SmoothFollowd1>("camera").enabled);
@@ -211,7 +212,7 @@ public class MenuTests
 	public void BackToTheMenuKeepsTheBestAndAddsRunsToTheTotal()
 	{
 		Open(1);
-		foreach ((int run, int best, int total) in new[] { (30, 30, 0), (50, 50, 50), (10, 50, 60) })
+		foreach ((int run, int best, int total) in new[] { (30, 30, 30), (50, 50, 80), (10, 50, 90) })
 		{
 			Do("GUIManager Goat1");
 			StaticClass.score = run;

@@ -141,11 +141,12 @@ public class WorldTests
 		Do("stay sensorL tree", "leave sensorL tree");
 		Assert.Equal(-1, Get<AiCharacterMovement>("car").turnRight);
 		Frames(60);
-		Assert.Equal(-20f * 64 / 60, car.localEulerAngles.x, 1);
+		Assert.Equal(-20f * 64 / 60, car.localEulerAngles.y, 1);
+		Assert.Equal(0f, car.position.y, 3);
 		Do("leave sensorR turnzone");
-		float angle = car.localEulerAngles.x;
+		float angle = car.localEulerAngles.y;
 		Frames(30);
-		Assert.Equal(angle, car.localEulerAngles.x);
+		Assert.Equal(angle, car.localEulerAngles.y);
 	}
 
 	[Fact]
