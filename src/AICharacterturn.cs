@@ -10,7 +10,7 @@ public class AICharacterturn : MonoBehaviour
 	{
 		if (parentAI == null)
 		{
-			parentAI = base.transform.parent.GetComponent<AiCharacterMovement>();
+			parentAI = transform.parent.GetComponent<AiCharacterMovement>();
 		}
 	}
 

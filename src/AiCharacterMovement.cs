@@ -24,8 +24,8 @@ public class AiCharacterMovement : MonoBehaviour
 
 	private void Update()
 	{
-		base.transform.Translate(Vector3.forward * speedAiCar * Time.deltaTime);
+		transform.Translate(Vector3.forward * speedAiCar * Time.deltaTime);
 		// Degrees per second equal turnRight × rotation speed × speed, e.g. 1 × 2 × 10 = 20.
-		base.transform.localEulerAngles += new Vector3(0f, (float)(turnRight * AiCarRotationSpeed * speedAiCar) * Time.deltaTime, 0f);
+		transform.localEulerAngles += new Vector3(0f, turnRight * AiCarRotationSpeed * speedAiCar * Time.deltaTime, 0f);
 	}
 }

@@ -22,11 +22,11 @@ public class Audiance : MonoBehaviour
 			StaticClass.score += 5;
 			SoundManager.Instance.babyattack();
 			SoundManager.Instance.babyattack1();
-			GUIManager.Instance.PopUp.SetActive(value: true);
+			GUIManager.Instance.PopUp.SetActive(true);
 		}
 		else
 		{
-			GUIManager.Instance.PopUp.SetActive(value: false);
+			GUIManager.Instance.PopUp.SetActive(false);
 			SoundManager.Instance.babyattack1();
 		}
 	}
