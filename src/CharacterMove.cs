@@ -33,13 +33,11 @@ public class CharacterMove : MonoBehaviour{
     void Start()
     {
         timer = timestep;
-        controller = (CharacterController)GetComponent(typeof(CharacterController));
+        controller = GetComponent<CharacterController>();
         chara.SetInteger("chara", 0);
     }
     void UpdateMovement()
 	{		
-		float baseSpeed = 0.3f * runSpeed;
-		float minSpeed = 0.2f * runSpeed;
 		Vector3 moveDirection = transform.forward;
 		moveDirection *= runSpeed;
         // Always moves along the current facing at runSpeed, plus vertical velocity, scaled by

@@ -483,7 +483,6 @@ public class GUIManager : MonoBehaviour
         SelectionPannel.SetActive(false);
         SoundManager.Instance.s1[0].Play();
         energypopup.SetActive(true);
-        GameObject[] dancers = GameObject.FindGameObjectsWithTag("player");
         GameManager.Instance.mainstate = GameManager.MainStates.GAME;
         // The camera animation is turned off before a follow script takes the camera; Menue turns
         // it back on.
