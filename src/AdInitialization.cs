@@ -16,8 +16,8 @@ public class AdInitialization : MonoBehaviour
 
 	private void Awake()
 	{
-		// -1 keeps the screen from dimming or locking while this scene waits.
-		Screen.sleepTimeout = -1;
+		// Keeps the screen from dimming or locking while this scene waits.
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 	}
 
 	private void Start()
