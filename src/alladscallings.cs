@@ -46,11 +46,11 @@ public class AllAdsCallings : MonoBehaviour {
 
 		// Eleven waits of zero seconds (0 to 10 inclusive), each lasting at least one frame,
 		// before the banner is requested.
-		int ic = 0;
-		while (ic <= 10) 
+		int i = 0;
+		while (i <= 10) 
 		{
 			yield return new WaitForSeconds(0f);
-			ic++;
+			i++;
 		}
 
 		AdsManager.Instance.ShowSmarBannnerAtBottom ();
@@ -78,11 +78,11 @@ public class AllAdsCallings : MonoBehaviour {
 	IEnumerator unityadsss()
 	{
 		
-		int ia = 0;
-		while (ia <= 10) 
+		int i = 0;
+		while (i <= 10) 
 		{
 			yield return new WaitForSeconds(0f);
-			ia++;
+			i++;
 		}
 		print("unityadssssssssssss");
 		AdsManager.Instance.ShowUnityadd ();
@@ -99,12 +99,12 @@ public class AllAdsCallings : MonoBehaviour {
 	}
 	IEnumerator loadinghide()
 	{
-		int aaa = 0;
+		int i = 0;
 		// 71 waits, so the overlay stays up well past the 11-wait interstitial delay.
-		while (aaa <=70) 
+		while (i <=70) 
 		{
 			yield return new WaitForSeconds(0f);
-			aaa++;
+			i++;
 		}
 
 		loadingbool = false;
